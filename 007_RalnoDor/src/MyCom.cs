@@ -1,7 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Reflection;
-using MyAttribute;
+using MyAttribute = RalnoDor;
 namespace RalnoDor {
 public class MyCom {
 object sender=null;
