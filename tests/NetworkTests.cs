@@ -3,55 +3,59 @@ using System.Diagnostics;
 using System.Linq;
 using System.Net.NetworkInformation;
 using System.Threading;
-using System.Threading.Tasks;
 using Xunit;
 
 public class NetworkTests
 {
-    /// <summary>Starts one of 009_part's programs and waits until it listens on port 9000.</summary>
-    static Process Listen(string exe, string folder)
+    /// <summary>Starts one of 009_part's programs, waits until it listens on port 9000, lets the peer talk to it, and ends it if it is still running.</summary>
+    static void Listen(string exe, string folder, Action<Process> talk)
     {
         Process listener = Programs.Start(exe, folder);
-        for (int i = 0; i < 100 && !IPGlobalProperties.GetIPGlobalProperties().GetActiveTcpListeners().Any(end => end.Port == 9000); i++)
-            Thread.Sleep(100);
-        return listener;
+        try
+        {
+            for (int i = 0; i < 100 && !IPGlobalProperties.GetIPGlobalProperties().GetActiveTcpConnections().Any(c => c.LocalEndPoint.Port == 9000 && c.State == TcpState.Listen); i++)
+                Thread.Sleep(100);
+            talk(listener);
+        }
+        finally
+        {
+            if (!listener.HasExited)
+                listener.Kill();
+            listener.Dispose();
+        }
     }
 
     [Fact]
     public void ProgramsOfParts009And004ExchangeALineEach()
     {
         string folder = Programs.NewFolder();
-        using (Process listener = Listen("009_part.exe", folder))
+        Listen("009_part.exe", folder, listener =>
         {
             Assert.Contains("Data over Network form Client", Programs.Run("004_part.2.exe", folder));
             listener.StandardInput.Close();
             Assert.True(listener.WaitForExit(10000));
             Assert.Contains("Data over Network form Server", listener.StandardOutput.ReadToEnd());
-        }
+        });
     }
 
     [Fact]
-    public async Task ServerSendsTenSingleBytesAndTheClientsCallbackRuns()
+    public void ServerSendsTenSingleBytesAndTheClientsCallbackRuns()
     {
         string folder = Programs.NewFolder();
-        using (Process client = Listen("009_part.Client.exe", folder))
+        Listen("009_part.Client.exe", folder, client =>
         {
+            ManualResetEvent called = new ManualResetEvent(false);
+            client.OutputDataReceived += (sender, e) => { if (e.Data == "CallBackMehtode: Info") called.Set(); };
+            client.BeginOutputReadLine();
+
             string sent = Programs.Run("004_part.exe", folder);
             for (int i = 1; i <= 10; i++)
                 Assert.Contains(i + " Bytes gesendet", sent);
 
             // The client is kept open until its callback has printed, as a user would before pressing Enter.
-            Task<bool> callback = Task.Run(() =>
-            {
-                for (string line = client.StandardOutput.ReadLine(); line != null; line = client.StandardOutput.ReadLine())
-                    if (line == "CallBackMehtode: Info")
-                        return true;
-                return false;
-            });
-            Assert.Same(callback, await Task.WhenAny(callback, Task.Delay(10000)));
-            Assert.True(await callback);
+            Assert.True(called.WaitOne(10000));
             client.StandardInput.Close();
             Assert.True(client.WaitForExit(10000));
-        }
+        });
     }
 }

@@ -7,6 +7,8 @@ public class Client
 {
     private static NetworkStream ns;
     private static Socket socket;
+    private static byte[] bytes = new byte[10];
+    private static int received = 0;
 
     public static void Main(string[] args)
     {
@@ -22,7 +24,6 @@ public class Client
         if (socket.Connected)
         {
             ns = new NetworkStream(socket);
-            byte[] bytes = new byte[10];
 
             UnicodeEncoding encoder = new UnicodeEncoding();
 
@@ -40,7 +41,15 @@ public class Client
     {
         object str = iar.AsyncState;
 
-        ns.EndRead(iar);
+        // A read may return fewer than the ten bytes that the server sends one at a time: read on
+        // until all are in, so that the connection is not closed while the server still writes.
+        int read = ns.EndRead(iar);
+        received += read;
+        if (read > 0 && received < bytes.Length)
+        {
+            ns.BeginRead(bytes, received, bytes.Length - received, new AsyncCallback(CallbackMethod), str);
+            return;
+        }
         ns.Close();
         socket.Close();
 
