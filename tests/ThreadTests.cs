@@ -35,6 +35,7 @@ public class ThreadTests
         }
         Assert.Equal(2, runs);
         Assert.Equal(9999999, length);
+        Directory.Delete(folder, true);
     }
 
     [Fact]
@@ -66,11 +67,12 @@ public class ThreadTests
         Thread.Sleep(1500);
         Assert.Equal(2, ticks);
 
-        for (int call = 6; call <= 10; call++)
-            myTimer.Gauss(status);   // the 10th: at once, then every five seconds
-        int atTen = ticks;
+        for (int call = 6; call <= 9; call++)
+            myTimer.Gauss(status);
+        int beforeTen = ticks;
+        myTimer.Gauss(status);   // now at once, then every five seconds
         Thread.Sleep(2000);
-        Assert.Equal(atTen + 1, ticks);
+        Assert.Equal(beforeTen + 1, ticks);
 
         for (int call = 11; call <= 15; call++)
             myTimer.Gauss(status);
