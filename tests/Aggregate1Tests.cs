@@ -6,7 +6,7 @@ public class Aggregate1Tests
     [Fact]
     public void ExampleSkipsNullsAndMergesTheRestoredGroup()
     {
-        Assert.Equal(", a, b, c\n", Programs.Run("001_part.Example.exe", Programs.NewFolder(), "a NULL b c").Replace("\r", ""));
+        Assert.Equal("a, b, c\n", Programs.Run("001_part.Example.exe", Programs.NewFolder(), "a NULL b c").Replace("\r", ""));
     }
 
     [Fact]
@@ -22,6 +22,6 @@ public class Aggregate1Tests
         values.Accumulate(new SqlString("a"));
         values.Merge(nulls);
         values.Merge(new Aggregate1());
-        Assert.Equal(", a", values.Terminate().Value);
+        Assert.Equal("a", values.Terminate().Value);
     }
 }

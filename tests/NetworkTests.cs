@@ -1,7 +1,10 @@
 using System;
 using System.Diagnostics;
 using System.Linq;
+using System.Net;
 using System.Net.NetworkInformation;
+using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using Xunit;
 
@@ -36,6 +39,33 @@ public class NetworkTests
             Assert.True(listener.WaitForExit(10000));
             Assert.Contains("Data over Network form Server", listener.StandardOutput.ReadToEnd());
         });
+    }
+
+    [Fact]
+    public void Program2SendsItsTextBeforeItWaitsForTheAnswer()
+    {
+        TcpListener server = new TcpListener(IPAddress.Loopback, 9000);
+        server.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+        server.Start();
+        Process client = Programs.Start("004_part.2.exe", Programs.NewFolder());
+        try
+        {
+            using (Socket socket = server.AcceptSocket())
+            {
+                // This server answers only once the client's text has arrived.
+                socket.ReceiveTimeout = 10000;
+                socket.Receive(new byte[100]);
+                socket.Send(Encoding.UTF8.GetBytes("Antwort\n"));
+            }
+            client.StandardInput.Close();
+            Assert.Contains("Antwort", client.StandardOutput.ReadToEnd());
+        }
+        finally
+        {
+            server.Stop();
+            if (!client.HasExited)
+                client.Kill();
+        }
     }
 
     [Fact]

@@ -29,6 +29,7 @@ public class RalnoDorTests
         {
             Assert.Equal("TEXT", new MyCom("ein String").DoSomething("text"));
             Assert.Equal("TEXT", new MyCom(new SubSubform()).DoSomething("text"));
+            Assert.Equal("TEXT", new MyCom(new Subform()).DoSomething("text"));
         });
         Assert.Empty(Directory.GetFiles(folder, "*", SearchOption.AllDirectories));
     }

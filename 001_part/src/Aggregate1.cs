@@ -19,8 +19,7 @@ public struct Aggregate1 : IBinarySerialize
     {
         if (name.IsNull)
             return;
-        // Every value is prefixed with ", ", so a non-empty result always begins with ", " and
-        // never ends with one.
+        // Every value is prefixed with ", "; Terminate drops the first one.
         sb.Append(", ");
         sb.Append(name.Value);
     }
@@ -35,7 +34,7 @@ public struct Aggregate1 : IBinarySerialize
 
     public SqlString Terminate()
     {
-        return sb.ToString();
+        return sb.Length == 0 ? "" : sb.ToString(2, sb.Length - 2);
     }
 
     public void Read(BinaryReader r)

@@ -12,11 +12,11 @@ public class Program
         System.IO.StreamWriter sw = new System.IO.StreamWriter(ns);
 
         sw.Write("Data over Network form Server");
+        sw.Flush();
         // ReadLine blocks until a newline arrives and returns null if the server closes first.
         string receivedData = sr.ReadLine();
         System.Console.WriteLine(receivedData);
 
-        sw.Flush();
         sw.Close();
         ns.Close();
         System.Console.ReadLine();

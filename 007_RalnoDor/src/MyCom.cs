@@ -21,6 +21,8 @@ Developer aDeveloper;
 switch(sender.GetType().BaseType.ToString()){
 case "System.Windows.Forms.Form":
 aDeveloper=(Developer)MyAttribute.Developer.GetCustomAttribute(sender.GetType(),typeof(Developer));
+// A form without the Developer attribute has no one to name, so it writes nothing.
+if(aDeveloper!=null)
 EventLog.WriteEntry(sender.GetType().AssemblyQualifiedName.ToString(),"Fehler sind aufgetreten:"+aDeveloper.Entwickler+" "+aDeveloper.Abteilung+" "+aDeveloper.Email);
 break;
 }

@@ -12,9 +12,10 @@ namespace ThreadLibrary {
         private Mutex m = new Mutex();
 
         public void WriteToFile() {
+            FileStream fs = null;
             try {
                 m.WaitOne();
-                FileStream fs = new FileStream("C:\\sync.txt", FileMode.Append);
+                fs = new FileStream("C:\\sync.txt", FileMode.Append);
                 StreamWriter w = new StreamWriter(fs);
 
                 // Counting from 1 while below 10000000 writes 9,999,999 lines per call.
@@ -26,10 +27,14 @@ namespace ThreadLibrary {
                 w.Close();
                 fs.Close();
                 Console.WriteLine(Thread.CurrentThread.Name + " fertig!");
-                m.ReleaseMutex();
             }
             catch (IOException ex) {
                 Console.WriteLine(ex.ToString());
+            }
+            finally {
+                // Also after an IOException, so the other thread does not wait on an abandoned mutex.
+                if (fs != null) fs.Close();
+                m.ReleaseMutex();
             }
         }
     }

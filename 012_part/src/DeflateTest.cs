@@ -24,7 +24,10 @@ public class DeflateTest
 		// GZipStream Mode: null entpacken - 
 		// Es ist auch möglich in kleineren Zeilen zu lesen
 		// z.B. 512-byte
-		decompZipFile.Read(bytes, 0, bytes.Length);
+		// Read may return fewer bytes than asked for, so it is called until the buffer is full.
+		int offset = 0, read;
+		while (offset < bytes.Length && (read = decompZipFile.Read(bytes, offset, bytes.Length - offset)) > 0)
+			offset += read;
 		
 		// Datei Handles lösen
 		destFile.Close();

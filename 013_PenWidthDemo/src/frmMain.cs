@@ -47,6 +47,8 @@ namespace PenWidthDemo
                 Pen penYellow = new Pen(Color.Yellow, 1);
                 for (int i = 0; i <= PointArray.Length - 2; i++)
                     pRenderObj.DrawLine(penYellow, PointArray[i].X, PointArray[i].Y, PointArray[i + 1].X, PointArray[i + 1].Y);
+                penBlack.Dispose();
+                penYellow.Dispose();
             }
             else   // soll Linien nach Möglichkeit zu einer Line machen, mit mehreren Farben innerhalb der Line funktioniert es nicht!
             {
@@ -59,6 +61,9 @@ namespace PenWidthDemo
                 Pen penYellow = new Pen(Color.Yellow, 1);
                 e.Graphics.DrawPath(penYellow, GraphicsPath1);
                 e.Graphics.DrawPath(penYellow, GraphicsPath1);
+                penBlack.Dispose();
+                penYellow.Dispose();
+                GraphicsPath1.Dispose();
             }
         }
 
