@@ -1,26 +1,24 @@
-using System;
-using System.Net.Sockets;
-using System.Text;
-using System.IO;
+public class Program
+{
+    public static void Main(string[] args)
+    {
+        System.Console.WriteLine("Server");
+        // The constructor connects at once and throws a SocketException if nothing is listening on
+        // port 9000.
+        System.Net.Sockets.TcpClient tcpClient = new System.Net.Sockets.TcpClient("localhost", 9000);
+        System.Net.Sockets.NetworkStream ns = tcpClient.GetStream();
 
-public class Server {
-  public static void Main(string[] args) {
-    Console.WriteLine("Server");
-    //Verbindungsaufbau zum Server
-    TcpClient myClient = new TcpClient("localhost", 9000);
-    UnicodeEncoding myEncoding = new UnicodeEncoding();
-    // UTF-16 gives two bytes per character, so five characters yield exactly the ten bytes the
-    // loop sends.
-    byte[] myBytes = myEncoding.GetBytes("ABCDE");
-    NetworkStream myNetworkStream = myClient.GetStream();
-    // A one-byte buffer passes each single-byte write straight to the network stream.
-    Stream myBufStream = new BufferedStream(myNetworkStream, 1);
-    //10 mal einzelne Bytes versenden
-    for (int i = 0; i < 10; ++i) {
-      // The offset i must stay below ten, the array length.
-      myBufStream.Write(myBytes, i, 1);
-      Console.WriteLine((i+1).ToString() + " Bytes gesendet " + System.DateTime.Now.ToString());
+        System.IO.StreamReader sr = new System.IO.StreamReader(ns);
+        System.IO.StreamWriter sw = new System.IO.StreamWriter(ns);
+
+        sw.Write("Data over Network form Server");
+        sw.Flush();
+        // ReadLine blocks until a newline arrives and returns null if the server closes first.
+        string receivedData = sr.ReadLine();
+        System.Console.WriteLine(receivedData);
+
+        sw.Close();
+        ns.Close();
+        System.Console.ReadLine();
     }
-    Console.ReadLine();
-  }
 }
