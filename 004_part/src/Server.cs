@@ -16,7 +16,7 @@ public class Server {
     // A one-byte buffer passes each single-byte write straight to the network stream.
     Stream myBufStream = new BufferedStream(myNetworkStream, 1);
     //10 mal einzelne Bytes versenden
-    for (int i = 0; i < 10; ++i) {
+    for (int i = 0; i < myBytes.Length; ++i) {
       // The offset i must stay below ten, the array length.
       myBufStream.Write(myBytes, i, 1);
       Console.WriteLine((i+1).ToString() + " Bytes gesendet " + System.DateTime.Now.ToString());

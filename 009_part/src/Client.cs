@@ -28,7 +28,7 @@ public class Client
             UnicodeEncoding encoder = new UnicodeEncoding();
 
             AsyncCallback callBackMethode = new AsyncCallback(CallbackMethod);
-            ns.BeginRead(bytes, 0, 10, callBackMethode, o);
+            ns.BeginRead(bytes, 0, bytes.Length, callBackMethode, o);
 
             string s = encoder.GetString(bytes);
             Console.WriteLine(s);

@@ -44,7 +44,7 @@ namespace Seri
         public void OnDeserialization(object sender)
         {
             this.ordercounter = new int[10];
-            for (int i = 1; i <= 10; i++)
+            for (int i = 1; i <= ordercounter.Length; i++)
             {
                 ordercounter[i - 1] = i;
             }
