@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.Reflection;
-using MyAttribute = RalnoDor;
 namespace RalnoDor {
 public class MyCom {
 object sender=null;
@@ -20,10 +19,10 @@ Developer aDeveloper;
 // falls through and writes nothing.
 switch(sender.GetType().BaseType.ToString()){
 case "System.Windows.Forms.Form":
-aDeveloper=(Developer)MyAttribute.Developer.GetCustomAttribute(sender.GetType(),typeof(Developer));
+aDeveloper=(Developer)Attribute.GetCustomAttribute(sender.GetType(),typeof(Developer));
 // A form without the Developer attribute has no one to name, so it writes nothing.
 if(aDeveloper!=null)
-EventLog.WriteEntry(sender.GetType().AssemblyQualifiedName.ToString(),"Fehler sind aufgetreten:"+aDeveloper.Entwickler+" "+aDeveloper.Abteilung+" "+aDeveloper.Email);
+EventLog.WriteEntry(sender.GetType().AssemblyQualifiedName,"Fehler sind aufgetreten:"+aDeveloper.Entwickler+" "+aDeveloper.Abteilung+" "+aDeveloper.Email);
 break;
 }
 }
