@@ -50,7 +50,7 @@ public class DeflateTest
 
 		// Den Inhalt der Datei in ein Byte-Array übertragen
 		byte[] bytes = new byte[sourceFile.Length];
-		int read = sourceFile.Read(bytes, 0, bytes.Length);
+		sourceFile.Read(bytes, 0, bytes.Length);
 		sourceFile.Close();
 		
 		// Datei komprimieren
