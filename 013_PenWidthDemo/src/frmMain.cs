@@ -23,7 +23,6 @@ namespace PenWidthDemo
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            System.Drawing.Graphics pRenderObj = e.Graphics;
             Point[] PointArray = new Point[4];  //define array of points to draw
             Size mySize = this.ClientSize;
             // Integer division runs before the multiply, so the values truncate. For example,
@@ -40,13 +39,13 @@ namespace PenWidthDemo
                 // The loop stops at Length-2 because each segment reads point i+1. Four points
                 // give three segments.
                 for (int i = 0; i <= PointArray.Length - 2; i++)
-                    pRenderObj.DrawLine(penBlack, PointArray[i].X, PointArray[i].Y, PointArray[i + 1].X, PointArray[i + 1].Y);
+                    e.Graphics.DrawLine(penBlack, PointArray[i].X, PointArray[i].Y, PointArray[i + 1].X, PointArray[i + 1].Y);
 
                 // The yellow pass must come after the black pass so the thin line is drawn on top
                 // of the thick one.
                 Pen penYellow = new Pen(Color.Yellow, 1);
                 for (int i = 0; i <= PointArray.Length - 2; i++)
-                    pRenderObj.DrawLine(penYellow, PointArray[i].X, PointArray[i].Y, PointArray[i + 1].X, PointArray[i + 1].Y);
+                    e.Graphics.DrawLine(penYellow, PointArray[i].X, PointArray[i].Y, PointArray[i + 1].X, PointArray[i + 1].Y);
                 penBlack.Dispose();
                 penYellow.Dispose();
             }
@@ -59,7 +58,6 @@ namespace PenWidthDemo
                 e.Graphics.DrawPath(penBlack, GraphicsPath1);
 
                 Pen penYellow = new Pen(Color.Yellow, 1);
-                e.Graphics.DrawPath(penYellow, GraphicsPath1);
                 e.Graphics.DrawPath(penYellow, GraphicsPath1);
                 penBlack.Dispose();
                 penYellow.Dispose();
