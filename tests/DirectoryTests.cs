@@ -24,9 +24,9 @@ public class DirectoryTests
     public void CreatedFolderWithKapitelIsDeletedWithItsChildren()
     {
         string folder = Programs.NewFolder();
-        Programs.Call(folder, Part014Program.CreateAndDeleteDirs);
+        Programs.Call(folder, Part014Program.CreateDirs);
         Assert.True(Directory.Exists(Path.Combine(Path.Combine(folder, "C:\\CSharp"), "Kapitel")));
-        Programs.Call(folder, Part014Program.DelegeDirs);
+        Programs.Call(folder, Part014Program.DeleteDirs);
         Assert.False(Directory.Exists(Path.Combine(folder, "C:\\CSharp")));
     }
 

@@ -31,14 +31,14 @@ public class Program
 		dir1.MoveTo("C:\\DSharp");
 	}
 	//One way to delete is to use instance method delete this method is call on the object of DirectoryInfo
-	public static void DelegeDirs()
+	public static void DeleteDirs()
 	{
 		DirectoryInfo dir1 = new DirectoryInfo("C:\\CSharp");
 		// Without true, Delete throws IOException because C:\CSharp still holds Kapitel.
 		dir1.Delete(true); //The parameter above is to specify Recursive operation as it deletes all the childs too
 	}
 	//Wir Erstellen ein neues Verzeichnis auf der C:\ Laufwerk und erstellen ein Unterverzeichniss dabei.
-	public static void CreateAndDeleteDirs()
+	public static void CreateDirs()
 	{
 		DirectoryInfo dir1 = new DirectoryInfo("C:\\CSharp");
 		dir1.Create();
