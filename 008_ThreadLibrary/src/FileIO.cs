@@ -25,7 +25,6 @@ namespace ThreadLibrary {
 
                 w.Flush();
                 w.Close();
-                fs.Close();
                 Console.WriteLine(Thread.CurrentThread.Name + " fertig!");
             }
             catch (IOException ex) {
